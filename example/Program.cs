@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using About;
 
 /// <summary>
-/// Start programu przykładowego: update &lt;WyborProgramu&gt; &lt;wersja&gt; | toc &lt;plik&gt;.
+/// Start programu przykładowego: update &lt;WyborProgramu&gt; &lt;wersja&gt; | mail &lt;zarejestrowano_na&gt; &lt;telefon&gt; &lt;mail&gt; | toc &lt;plik&gt;.
 /// </summary>
 static class Program
 {
@@ -22,6 +22,10 @@ static class Program
                 Application.Run(frmUpdate);
                 Console.WriteLine("CzyZamknac: " + frmUpdate.CzyZamknac);
                 Console.WriteLine("CzyPowiadamiacNastepnymRazem: " + frmUpdate.CzyPowiadamiacNastepnymRazem);
+                break;
+
+            case "mail":
+                Application.Run(new FrmMail(lang, Application.ProductName, Application.ProductVersion, args[1], args[2], args[3]));
                 break;
 
             // Silnik raportu: każda linia pliku to nazwa;opis;strona, przebieg zaczyna się od POCZATEK.

@@ -1,18 +1,21 @@
 #!/usr/bin/env python3
-"""Stand-in for the maker's download server, reached as the program's HTTP proxy.
+"""Stand-in for the maker's download server and mail endpoint, reached as the program's HTTP proxy.
 
     python3 stubs/server.py PORT FOLDER
 
 Listens on 127.0.0.1:PORT; the program is pointed at it with http_proxy=http://127.0.0.1:PORT,
 so the addresses in its code stay as they are.
 - http://www.jalvorio.example/download/NAME serves the file FOLDER/NAME, 404 when it is not there.
+- http://support-mail.example/sendmail_new.php?Temat=..&Nadawca=..&Tresc=.. appends the message to
+  FOLDER/mailbox.txt and answers TAK; a message with no sender or no body is not stored: NIE.
 """
 import os
 import sys
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
-from urllib.parse import urlsplit
+from urllib.parse import parse_qs, urlsplit
 
 DOWNLOAD_HOST = 'www.jalvorio.example'
+MAIL_HOST = 'support-mail.example'
 
 
 class Handler(BaseHTTPRequestHandler):
@@ -24,7 +27,17 @@ class Handler(BaseHTTPRequestHandler):
             if os.path.isfile(path):
                 with open(path, 'rb') as f:
                     return self.answer(200, f.read())
+        elif host == MAIL_HOST and url.path == '/sendmail_new.php':
+            return self.answer(200, self.send_mail(parse_qs(url.query, keep_blank_values=True)))
         self.answer(404, b'not found')
+
+    def send_mail(self, query):
+        sender, subject, body = (query.get(name, [''])[0] for name in ('Nadawca', 'Temat', 'Tresc'))
+        if not sender or not body:
+            return b'NIE'
+        with open(os.path.join(self.server.folder, 'mailbox.txt'), 'a', encoding='utf-8') as mailbox:
+            mailbox.write('Nadawca: %s\nTemat: %s\n\n%s\n----\n' % (sender, subject, body))
+        return b'TAK'
 
     def answer(self, code, body):
         self.send_response(code)

@@ -12,7 +12,7 @@ using mRibbon;
 
 namespace About
 {
-  internal class FrmMail : Form
+  public class FrmMail : Form
   {
     private IContainer components;
     private Label lDanePersonalne;
