@@ -53,12 +53,6 @@ namespace Ascend.Windows.Forms
         public ImageList ImageList { get; set; }
         public int Indent { get; set; }
 
-        protected override void OnMeasureItem(MeasureItemEventArgs e)
-        {
-            e.ItemHeight = ItemHeight;
-            base.OnMeasureItem(e);
-        }
-
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             e.DrawBackground();
