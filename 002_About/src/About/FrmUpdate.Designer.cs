@@ -87,7 +87,7 @@ namespace About
             this.lWersja.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
             this.lWersja.Location = new System.Drawing.Point(223, 23);
             this.lWersja.Name = "lWersja";
-            this.lWersja.Size = new System.Drawing.Size(136, 13);
+            this.lWersja.Size = new System.Drawing.Size(136, 15);
             this.lWersja.TabIndex = 3;
             this.lWersja.Text = "label2";
             this.lWersja.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -100,7 +100,7 @@ namespace About
             this.lNajnowszaWersja.ForeColor = System.Drawing.Color.DarkOrange;
             this.lNajnowszaWersja.Location = new System.Drawing.Point(220, 8);
             this.lNajnowszaWersja.Name = "lNajnowszaWersja";
-            this.lNajnowszaWersja.Size = new System.Drawing.Size(139, 13);
+            this.lNajnowszaWersja.Size = new System.Drawing.Size(139, 15);
             this.lNajnowszaWersja.TabIndex = 2;
             this.lNajnowszaWersja.Text = "label1";
             this.lNajnowszaWersja.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
