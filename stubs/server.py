@@ -6,11 +6,16 @@
 Listens on 127.0.0.1:PORT; the program is pointed at it with http_proxy=http://127.0.0.1:PORT,
 so the addresses in its code stay as they are.
 - http://www.jalvorio.example/download/NAME serves the file FOLDER/NAME, 404 when it is not there.
-- http://support-mail.example/sendmail_new.php?Temat=..&Nadawca=..&Tresc=.. appends the message to
+- https://support-mail.example/sendmail_new.php?Temat=..&Nadawca=..&Tresc=.. appends the message to
   FOLDER/mailbox.txt and answers TAK; a message with no sender or no body is not stored: NIE.
+  It answers over HTTPS alone (plain HTTP gets 404), through the proxy's CONNECT, with a certificate for support-mail.example made at start
+  by openssl; its public part is FOLDER/support-mail.crt, for the client to trust.
 """
 import os
+import ssl
+import subprocess
 import sys
+import tempfile
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import parse_qs, urlsplit
 
@@ -27,9 +32,17 @@ class Handler(BaseHTTPRequestHandler):
             if os.path.isfile(path):
                 with open(path, 'rb') as f:
                     return self.answer(200, f.read())
-        elif host == MAIL_HOST and url.path == '/sendmail_new.php':
+        elif host == MAIL_HOST and url.path == '/sendmail_new.php' and isinstance(self.connection, ssl.SSLSocket):
             return self.answer(200, self.send_mail(parse_qs(url.query, keep_blank_values=True)))
         self.answer(404, b'not found')
+
+    def do_CONNECT(self):
+        self.send_response(200)
+        self.end_headers()
+        self.connection = self.server.tls.wrap_socket(self.connection, server_side=True)
+        self.rfile = self.connection.makefile('rb')
+        self.wfile = self.connection.makefile('wb')
+        self.close_connection = False
 
     def send_mail(self, query):
         sender, subject, body = (query.get(name, [''])[0] for name in ('Nadawca', 'Temat', 'Tresc'))
@@ -48,6 +61,13 @@ class Handler(BaseHTTPRequestHandler):
 
 
 if __name__ == '__main__':
+    certificate = os.path.join(sys.argv[2], 'support-mail.crt')
+    key = os.path.join(tempfile.mkdtemp(), 'support-mail.key')
+    subprocess.run(['openssl', 'req', '-x509', '-newkey', 'rsa:2048', '-nodes', '-days', '30',
+                    '-subj', '/CN=' + MAIL_HOST, '-addext', 'subjectAltName=DNS:' + MAIL_HOST,
+                    '-keyout', key, '-out', certificate], check=True, capture_output=True)
     server = ThreadingHTTPServer(('127.0.0.1', int(sys.argv[1])), Handler)
     server.folder = sys.argv[2]
+    server.tls = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)
+    server.tls.load_cert_chain(certificate, key)
     server.serve_forever()

@@ -44,11 +44,12 @@ public class MailTests
         {
             var okno = Otworz();
             Assert.Equal(5, SerwerTestowy.Pole<ComboBox>(okno, "imageComboBox1").Items.Count);
+            SerwerTestowy.Pole<TextBox>(okno, "tbTemat").Text = "Logowanie & hasło #2";
 
             Assert.Equal("Wiadomość została wysłana.", Wyslij(okno));
             Assert.True(okno.IsDisposed);
             Assert.Equal(
-                "Nadawca: jan@example.pl\nTemat: Foton - Pytanie : Logowanie\n\n" +
+                "Nadawca: jan@example.pl\nTemat: Foton - Pytanie : Logowanie & hasło #2\n\n" +
                 "Nadawca : Jan Kowalski\nTelefon : 600100200\nMail   : jan@example.pl\nProgram   : Foton\nVersja : 2.5\nWindows : nieznany\n\n" +
                 "Nie mogę się zalogować.\nProszę o pomoc.\n\n----\n",
                 File.ReadAllText(Path.Combine(serwer.Folder, "mailbox.txt")));
@@ -56,11 +57,11 @@ public class MailTests
     }
 
     [Fact]
-    public void WithoutAnEmailTheFailureIsShownAndTheWindowStaysOpen()
+    public void WithoutAnEmailOrAnEndpointTheFailureIsShownAndTheWindowStaysOpen()
     {
+        var okno = Otworz();
         using (var serwer = new SerwerTestowy())
         {
-            var okno = Otworz();
             SerwerTestowy.Pole<TextBox>(okno, "tbEmailZwrotny").Text = "";
 
             Assert.Equal("Nie udało się wysłać wiadomości.", Wyslij(okno));
@@ -68,7 +69,10 @@ public class MailTests
             Assert.Equal("Logowanie", SerwerTestowy.Pole<TextBox>(okno, "tbTemat").Text);
             Assert.Equal("Jan Kowalski", SerwerTestowy.Pole<TextBox>(okno, "tbDanePersonalne").Text);
             Assert.False(File.Exists(Path.Combine(serwer.Folder, "mailbox.txt")));
-            okno.Close();
         }
+        // With the endpoint unreachable the send fails the same way, without an unhandled exception.
+        Assert.Equal("Nie udało się wysłać wiadomości.", Wyslij(okno));
+        Assert.True(okno.Visible);
+        okno.Close();
     }
 }

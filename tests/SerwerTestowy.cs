@@ -4,10 +4,12 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 
 /// <summary>
-/// stubs/server.py on a free port with a temporary folder, set as the default proxy of WebClient.
+/// stubs/server.py on a free port with a temporary folder, set as the default proxy of WebClient,
+/// whose mail endpoint certificate is trusted.
 /// </summary>
 public sealed class SerwerTestowy : IDisposable
 {
@@ -30,6 +32,9 @@ public sealed class SerwerTestowy : IDisposable
             catch (SocketException) when (proba < 50) { Thread.Sleep(100); }
         }
         WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
+        // The mail endpoint's certificate is the one the stand-in made, trusted here alone.
+        string odcisk = new X509Certificate2(Path.Combine(Folder, "support-mail.crt")).GetCertHashString();
+        ServicePointManager.ServerCertificateValidationCallback = (nadawca, certyfikat, lancuch, bledy) => certyfikat.GetCertHashString() == odcisk;
     }
 
     public void Plik(string nazwa, string tresc)

@@ -342,11 +342,11 @@ namespace About
       // The subject is built as program, " - ", the selected message type, " : ", then the user's
       // subject. For example, "X - Pytanie : Login" for program "X", type "Pytanie" and subject
       // "Login". The body starts with the contact, program and OS lines, followed by a blank line.
-      stringBuilder.Append("http://support-mail.example/sendmail_new.php?Temat=" + this.program + " - " + this.imageComboBox1.Text + " : " + this.tbTemat.Text + "&Nadawca=" + this.tbEmailZwrotny.Text + "&Tresc=" + "Nadawca : " + this.tbDanePersonalne.Text + "\n" + "Telefon : " + this.tbTelefon.Text + "\n" + "Mail   : " + this.tbEmailZwrotny.Text + "\n" + "Program   : " + this.program + "\n" + "Versja : " + this.wersja + "\n" + "Windows : " + this.OS + "\n" + "\n");
+      stringBuilder.Append("https://support-mail.example/sendmail_new.php?Temat=" + Uri.EscapeDataString(this.program + " - " + this.imageComboBox1.Text + " : " + this.tbTemat.Text) + "&Nadawca=" + Uri.EscapeDataString(this.tbEmailZwrotny.Text) + "&Tresc=" + Uri.EscapeDataString("Nadawca : " + this.tbDanePersonalne.Text + "\n" + "Telefon : " + this.tbTelefon.Text + "\n" + "Mail   : " + this.tbEmailZwrotny.Text + "\n" + "Program   : " + this.program + "\n" + "Versja : " + this.wersja + "\n" + "Windows : " + this.OS + "\n" + "\n"));
       // Each line of the message text is added with a "\n" after it, so the body always ends with
       // a newline.
       foreach (string str in this.tbTresc.Lines)
-        stringBuilder.Append(str + "\n");
+        stringBuilder.Append(Uri.EscapeDataString(str + "\n"));
       return stringBuilder.ToString();
     }
 
@@ -367,7 +367,10 @@ namespace About
       string address = this.StworzLink();
       // This call blocks the UI thread until the endpoint answers, which is why the wait cursor is
       // set beforehand.
-      string str = webClient.DownloadString(address);
+      string str;
+      // An unreachable endpoint or an HTTP error counts as a reply without "TAK".
+      try { str = webClient.DownloadString(address); }
+      catch (WebException) { str = ""; }
       System.Windows.Forms.Cursor.Current = Cursors.Default;
       if (str.Contains("TAK"))
       {
