@@ -34,15 +34,42 @@ public class NapisyTests
 
         napisy.WriteString("Okno/Panel", "Tytul", "pierwszy");
         napisy.WriteString("Okno/Panel", "Tytul", "drugi");
+        napisy.WriteString("Okno/Panel", "1,2", "liczby");
         napisy.WriteAllValues("Lista", "Kolory", new List<string> { "a", "b", "c" });
         napisy.Flush();
 
         var ponownie = new Napisy(plik);
         Assert.Equal(new[] { "Okno", "Lista" }, ponownie.ReadAllSectionName(""));
-        Assert.Equal(new[] { "Tytul" }, ponownie.ReadeSection("Okno/Panel"));
+        Assert.Equal(new[] { "Tytul", "_1_2" }, ponownie.ReadeSection("Okno/Panel"));
         Assert.Equal("drugi", ponownie.ReadString("Okno/Panel", "Tytul", ""));
+        Assert.Equal("liczby", ponownie.ReadString("Okno/Panel", "1,2", ""));
         Assert.Equal(new[] { "value", "value1", "value2" }, ponownie.ReadeNameAllExternValues("Lista", "Kolory"));
         Assert.Equal(new[] { "a", "b", "c" }, ponownie.ReadAllValues("Lista", "Kolory"));
+    }
+
+    [Fact]
+    public void SortKeysNumericOrTextAndNodesWithoutAKey()
+    {
+        var napisy = new Napisy(PlikXml(
+            "<Kolejnosc><b klucz=\"2\" opis=\"B\" /><a klucz=\"1\" opis=\"A\" /><bez opis=\"X\" /></Kolejnosc>" +
+            "<Slowa><x klucz=\"beta\" /><y klucz=\"alfa\" /></Slowa>"));
+
+        Assert.Equal(new[] { "y", "x" }, napisy.GetSortedListFromSection("klucz", "Slowa").Values);
+        var wartosci = napisy.ReadSectionValues("klucz", new List<string> { "opis" }, "Kolejnosc", new List<string> { "b", "a", "bez" }, "");
+        Assert.Equal(new object[] { (short)1, (short)2 }, wartosci.Keys);
+        Assert.Equal(new[] { "a", "A" }, wartosci.Values[0]);
+    }
+
+    [Fact]
+    public void MissingSectionsAndFieldsAreLeftAlone()
+    {
+        var napisy = new Napisy(PlikXml("<Okno><a value=\"1\" /><b value=\"2\" /></Okno>"));
+
+        Assert.Empty(napisy.ReadSectionValues("klucz", new List<string> { "opis" }, "Brak", new List<string> { "a" }, ""));
+        Assert.Null(napisy.ZwrocNode("Brak"));
+        napisy.DeletePoleWSekcji("Okno", "brak");
+        napisy.DeletePoleWSekcji("Okno", "a");
+        Assert.Equal(new[] { "b" }, napisy.ReadeSection("Okno"));
     }
 
     private const string Naglowek =

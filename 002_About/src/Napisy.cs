@@ -191,6 +191,7 @@ public class Napisy
         XmlNode s = root.SelectSingleNode("/" + rootName + "/" + section);
         if (s == null) return;
         XmlNode n = s.SelectSingleNode(pole);
+        if (n == null) return;
         s.RemoveChild(n);
 
     }
@@ -490,6 +491,7 @@ public class Napisy
         XmlNode root_ = doc.DocumentElement;
 
         XmlNode s = root_.SelectSingleNode("/" + rootName + "/" + section);
+        if (s == null) return tablica;
 
         foreach (string node in nods)
         {
@@ -519,7 +521,7 @@ public class Napisy
 
                     }
                 }
-                if (kluczz.ToString() != notThis)
+                if (kluczz != null && kluczz.ToString() != notThis)
                 {
                     tablica.Add(Convert.ToInt16(kluczz), atributList);
                 }
@@ -566,7 +568,7 @@ public class Napisy
             try
             {
                 if (kluczz != null)
-                    if (!tablica.Keys.Contains(Convert.ToInt32(kluczz)))
+                    if (!tablica.Keys.Contains(Int32.TryParse(kluczz.ToString(), out int klucz) ? (object)klucz : kluczz))
 
                     {
                         int intval = 0;
@@ -1098,6 +1100,7 @@ public class Napisy
     {
         XmlNode root = doc.DocumentElement;
         XmlNode node = root.SelectSingleNode("/" + rootName + "/" + section);
+        if (node == null) return null;
         // Returns a copy, so the caller's changes do not reach the stored document.
         return node.Clone();
     }
@@ -1107,6 +1110,12 @@ public class Napisy
     /// </summary>
     public void WriteString( string section, string name, string value)
     {
+        if (name.Contains(","))
+            name = name.Replace(",", "_");
+
+        if (name.Length > 0 && Char.IsDigit(name, 0))
+            name = "_" + name;
+
         try
         {
             XmlNode xml = doc.DocumentElement;
@@ -1155,6 +1164,12 @@ public class Napisy
 
     public void WriteExString(string section, string name, string valueName, string value)
     {
+        if (name.Contains(","))
+            name = name.Replace(",", "_");
+
+        if (name.Length > 0 && Char.IsDigit(name, 0))
+            name = "_" + name;
+
         XmlNode root = doc.DocumentElement;
         XmlNode root_form = root.SelectSingleNode("/" + rootName);
 
@@ -1204,6 +1219,12 @@ public class Napisy
 
     public void WriteAllValues(string section, string name, List<string> lista)
     {
+        if (name.Contains(","))
+            name = name.Replace(",", "_");
+
+        if (name.Length > 0 && Char.IsDigit(name, 0))
+            name = "_" + name;
+
         XmlNode root = doc.DocumentElement;
 
 
