@@ -17,6 +17,8 @@ namespace About
             {
                 components.Dispose();
             }
+            if (disposing)
+                wbClient.Dispose();
             base.Dispose(disposing);
         }
 

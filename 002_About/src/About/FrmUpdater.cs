@@ -228,7 +228,7 @@ namespace About
             RegistryKey ml_3111 = rejestr.OpenSubKey(@"SOFTWARE\JalvoRio\UpdateAutoCheck\");
             if(ml_3111 == null) {  
                 //Utworze klucz
-                rejestr.CreateSubKey(@"SOFTWARE\JalvoRio\UpdateAutoCheck\", RegistryKeyPermissionCheck.ReadWriteSubTree);
+                rejestr.CreateSubKey(@"SOFTWARE\JalvoRio\UpdateAutoCheck\", RegistryKeyPermissionCheck.ReadWriteSubTree)?.Close();
                 ml_3111 = rejestr.OpenSubKey(@"SOFTWARE\JalvoRio\UpdateAutoCheck\");
             }
 
