@@ -8,8 +8,9 @@ so the addresses in its code stay as they are.
 - http://www.jalvorio.example/download/NAME serves the file FOLDER/NAME, 404 when it is not there.
 - https://support-mail.example/sendmail_new.php?Temat=..&Nadawca=..&Tresc=.. appends the message to
   FOLDER/mailbox.txt and answers TAK; a message with no sender or no body is not stored: NIE.
-  It answers over HTTPS alone (plain HTTP gets 404), through the proxy's CONNECT, with a certificate for support-mail.example made at start
-  by openssl; its public part is FOLDER/support-mail.crt, for the client to trust.
+  It answers over HTTPS alone (plain HTTP gets 404), through the proxy's CONNECT, with a
+  certificate for support-mail.example made at start by openssl; its public part is
+  FOLDER/support-mail.crt, for the client to trust.
 """
 import os
 import ssl
@@ -62,12 +63,14 @@ class Handler(BaseHTTPRequestHandler):
 
 if __name__ == '__main__':
     certificate = os.path.join(sys.argv[2], 'support-mail.crt')
-    key = os.path.join(tempfile.mkdtemp(), 'support-mail.key')
-    subprocess.run(['openssl', 'req', '-x509', '-newkey', 'rsa:2048', '-nodes', '-days', '30',
-                    '-subj', '/CN=' + MAIL_HOST, '-addext', 'subjectAltName=DNS:' + MAIL_HOST,
-                    '-keyout', key, '-out', certificate], check=True, capture_output=True)
+    tls = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)
+    with tempfile.TemporaryDirectory() as keys:
+        key = os.path.join(keys, 'support-mail.key')
+        subprocess.run(['openssl', 'req', '-x509', '-newkey', 'rsa:2048', '-nodes', '-days', '30',
+                        '-subj', '/CN=' + MAIL_HOST, '-addext', 'subjectAltName=DNS:' + MAIL_HOST,
+                        '-keyout', key, '-out', certificate], check=True, capture_output=True)
+        tls.load_cert_chain(certificate, key)
     server = ThreadingHTTPServer(('127.0.0.1', int(sys.argv[1])), Handler)
     server.folder = sys.argv[2]
-    server.tls = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)
-    server.tls.load_cert_chain(certificate, key)
+    server.tls = tls
     server.serve_forever()
