@@ -191,33 +191,33 @@ namespace About
         {
             RegistryKey rejestr = Registry.CurrentUser;
 
-            RegistryKey ml_3111 = rejestr.OpenSubKey(@"SOFTWARE\JalvoRio\UpdateAutoCheck\", true);
+            RegistryKey klucz = rejestr.OpenSubKey(@"SOFTWARE\JalvoRio\UpdateAutoCheck\", true);
 
             switch (program)
             {
                 case WyborProgramu.Foton:
-                    ml_3111.SetValue("Foton", CzyPowiadamiacNastepnymRazem);
-                    ml_3111.SetValue("Foton_OFF", CzySprawdzac);
+                    klucz.SetValue("Foton", CzyPowiadamiacNastepnymRazem);
+                    klucz.SetValue("Foton_OFF", CzySprawdzac);
                     break;
                 case WyborProgramu.PAT_Manager:
-                    ml_3111.SetValue("PAT_Manager", CzyPowiadamiacNastepnymRazem);
-                    ml_3111.SetValue("PAT_Manager_OFF", CzySprawdzac);
+                    klucz.SetValue("PAT_Manager", CzyPowiadamiacNastepnymRazem);
+                    klucz.SetValue("PAT_Manager_OFF", CzySprawdzac);
                     break;
                 case WyborProgramu.Telbetor_Reports:
-                    ml_3111.SetValue("TelbetorReports", CzyPowiadamiacNastepnymRazem);
-                    ml_3111.SetValue("TelbetorReports_OFF", CzySprawdzac);
+                    klucz.SetValue("TelbetorReports", CzyPowiadamiacNastepnymRazem);
+                    klucz.SetValue("TelbetorReports_OFF", CzySprawdzac);
                     break;
                 case WyborProgramu.TelbetorPE4:
-                    ml_3111.SetValue("TelbetorPE4", CzyPowiadamiacNastepnymRazem);
-                    ml_3111.SetValue("TelbetorPE4_OFF", CzySprawdzac);
+                    klucz.SetValue("TelbetorPE4", CzyPowiadamiacNastepnymRazem);
+                    klucz.SetValue("TelbetorPE4_OFF", CzySprawdzac);
                     break;
                 default:
-                    ml_3111.SetValue("Foton", CzyPowiadamiacNastepnymRazem);
-                    ml_3111.SetValue("Foton_OFF", CzySprawdzac);
+                    klucz.SetValue("Foton", CzyPowiadamiacNastepnymRazem);
+                    klucz.SetValue("Foton_OFF", CzySprawdzac);
                     break;
             }
 
-             ml_3111.Close();
+             klucz.Close();
         }
 
         //Wczytuje z rejestru
@@ -225,17 +225,17 @@ namespace About
         {
             RegistryKey rejestr = Registry.CurrentUser;
 
-            RegistryKey ml_3111 = rejestr.OpenSubKey(@"SOFTWARE\JalvoRio\UpdateAutoCheck\");
-            if(ml_3111 == null) {  
+            RegistryKey klucz = rejestr.OpenSubKey(@"SOFTWARE\JalvoRio\UpdateAutoCheck\");
+            if(klucz == null) {  
                 //Utworze klucz
                 rejestr.CreateSubKey(@"SOFTWARE\JalvoRio\UpdateAutoCheck\", RegistryKeyPermissionCheck.ReadWriteSubTree)?.Close();
-                ml_3111 = rejestr.OpenSubKey(@"SOFTWARE\JalvoRio\UpdateAutoCheck\");
+                klucz = rejestr.OpenSubKey(@"SOFTWARE\JalvoRio\UpdateAutoCheck\");
             }
 
             Object czy_wlaczony_powiadomienie;
             Object czy_wlaczony_update; 
 
-            if (ml_3111 == null)
+            if (klucz == null)
             {
                 czy_wlaczony_powiadomienie = true;
                 czy_wlaczony_update = true; 
@@ -244,24 +244,24 @@ namespace About
                 switch (program)
                 {
                     case WyborProgramu.Foton:
-                        czy_wlaczony_powiadomienie = ml_3111.GetValue("Foton");
-                        czy_wlaczony_update = ml_3111.GetValue("Foton_OFF");
+                        czy_wlaczony_powiadomienie = klucz.GetValue("Foton");
+                        czy_wlaczony_update = klucz.GetValue("Foton_OFF");
                         break;
                     case WyborProgramu.PAT_Manager:
-                        czy_wlaczony_powiadomienie = ml_3111.GetValue("PAT_Manager");
-                        czy_wlaczony_update = ml_3111.GetValue("PAT_Manager_OFF");
+                        czy_wlaczony_powiadomienie = klucz.GetValue("PAT_Manager");
+                        czy_wlaczony_update = klucz.GetValue("PAT_Manager_OFF");
                         break;
                     case WyborProgramu.Telbetor_Reports:
-                        czy_wlaczony_powiadomienie = ml_3111.GetValue("TelbetorReports");
-                        czy_wlaczony_update = ml_3111.GetValue("TelbetorReports_OFF");
+                        czy_wlaczony_powiadomienie = klucz.GetValue("TelbetorReports");
+                        czy_wlaczony_update = klucz.GetValue("TelbetorReports_OFF");
                         break;
                     case WyborProgramu.TelbetorPE4:
-                        czy_wlaczony_powiadomienie = ml_3111.GetValue("TelbetorPE4");
-                        czy_wlaczony_update = ml_3111.GetValue("TelbetorPE4_OFF");
+                        czy_wlaczony_powiadomienie = klucz.GetValue("TelbetorPE4");
+                        czy_wlaczony_update = klucz.GetValue("TelbetorPE4_OFF");
                         break;
                     default:
-                        czy_wlaczony_powiadomienie = ml_3111.GetValue("Foton");
-                        czy_wlaczony_update = ml_3111.GetValue("Foton_OFF");
+                        czy_wlaczony_powiadomienie = klucz.GetValue("Foton");
+                        czy_wlaczony_update = klucz.GetValue("Foton_OFF");
                         break;
                 }
              }
@@ -279,7 +279,7 @@ namespace About
                          CzySprawdzac = ok2;
                      }
                               
-             ml_3111.Close();
+             klucz.Close();
         }
          
         //Zamykam
