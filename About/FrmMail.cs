@@ -172,7 +172,7 @@ namespace About
       this.iLTypMaila.Images.SetKeyName(3, "Network.ico");
       this.iLTypMaila.Images.SetKeyName(4, "Desktop_32.png");
       this.panel1.BorderStyle = BorderStyle.FixedSingle;
-      this.panel1.Controls.Add((Control) this.imageComboBox1);
+      this.panel1.Controls.Add(this.imageComboBox1);
       this.panel1.Location = new Point(6, 161);
       this.panel1.Name = "panel1";
       this.panel1.Size = new Size(453, 38);
@@ -217,10 +217,10 @@ namespace About
       this.gBWyslij.TabIndex = 21;
       this.gBWyslij.Text = "ribbonButton1";
       this.gBWyslij.TextAlign = ContentAlignment.MiddleCenter;
-      this.gBWyslij.Click += new EventHandler(this.gradientNavigationButton1_Click_1);
-      this.rBTop.Controls.Add((Control) this.lPomocTechniczna);
-      this.rBTop.Controls.Add((Control) this.rBZamknij);
-      this.rBTop.Controls.Add((Control) this.pictureBox1);
+      this.gBWyslij.Click += new EventHandler(this.gBWyslij_Click);
+      this.rBTop.Controls.Add(this.lPomocTechniczna);
+      this.rBTop.Controls.Add(this.rBZamknij);
+      this.rBTop.Controls.Add(this.pictureBox1);
       this.rBTop.Dock = DockStyle.Top;
       this.rBTop.Location = new Point(0, 0);
       this.rBTop.Name = "rBTop";
@@ -240,7 +240,7 @@ namespace About
       this.rBZamknij.Size = new Size(36, 36);
       this.rBZamknij.TabIndex = 22;
       this.rBZamknij.TextAlign = ContentAlignment.MiddleCenter;
-      this.rBZamknij.Click += new EventHandler(this.panel2_Click);
+      this.rBZamknij.Click += new EventHandler(this.rBZamknij_Click);
       this.pictureBox1.BackColor = Color.Transparent;
       this.pictureBox1.Image = (Image) componentResourceManager.GetObject("pictureBox1.Image");
       this.pictureBox1.Location = new Point(-11, 0);
@@ -248,25 +248,25 @@ namespace About
       this.pictureBox1.Size = new Size(186, 99);
       this.pictureBox1.TabIndex = 21;
       this.pictureBox1.TabStop = false;
-      this.rPBottom.Controls.Add((Control) this.gBWyslij);
+      this.rPBottom.Controls.Add(this.gBWyslij);
       this.rPBottom.Dock = DockStyle.Bottom;
       this.rPBottom.Location = new Point(0, 458);
       this.rPBottom.Name = "rPBottom";
       this.rPBottom.Size = new Size(478, 80);
       this.rPBottom.TabIndex = 23;
-      this.ribbonPanel1.Controls.Add((Control) this.ribbonLine1);
-      this.ribbonPanel1.Controls.Add((Control) this.lDanePersonalne);
-      this.ribbonPanel1.Controls.Add((Control) this.tbDanePersonalne);
-      this.ribbonPanel1.Controls.Add((Control) this.lEmailZwrotny);
-      this.ribbonPanel1.Controls.Add((Control) this.tbEmailZwrotny);
-      this.ribbonPanel1.Controls.Add((Control) this.lTypMaila);
-      this.ribbonPanel1.Controls.Add((Control) this.lTemat);
-      this.ribbonPanel1.Controls.Add((Control) this.panel1);
-      this.ribbonPanel1.Controls.Add((Control) this.tbTemat);
-      this.ribbonPanel1.Controls.Add((Control) this.tbTelefon);
-      this.ribbonPanel1.Controls.Add((Control) this.lTresc);
-      this.ribbonPanel1.Controls.Add((Control) this.lTelefon);
-      this.ribbonPanel1.Controls.Add((Control) this.tbTresc);
+      this.ribbonPanel1.Controls.Add(this.ribbonLine1);
+      this.ribbonPanel1.Controls.Add(this.lDanePersonalne);
+      this.ribbonPanel1.Controls.Add(this.tbDanePersonalne);
+      this.ribbonPanel1.Controls.Add(this.lEmailZwrotny);
+      this.ribbonPanel1.Controls.Add(this.tbEmailZwrotny);
+      this.ribbonPanel1.Controls.Add(this.lTypMaila);
+      this.ribbonPanel1.Controls.Add(this.lTemat);
+      this.ribbonPanel1.Controls.Add(this.panel1);
+      this.ribbonPanel1.Controls.Add(this.tbTemat);
+      this.ribbonPanel1.Controls.Add(this.tbTelefon);
+      this.ribbonPanel1.Controls.Add(this.lTresc);
+      this.ribbonPanel1.Controls.Add(this.lTelefon);
+      this.ribbonPanel1.Controls.Add(this.tbTresc);
       this.ribbonPanel1.Dock = DockStyle.Fill;
       this.ribbonPanel1.Location = new Point(0, 102);
       this.ribbonPanel1.Name = "ribbonPanel1";
@@ -283,10 +283,10 @@ namespace About
       this.AutoScaleMode = AutoScaleMode.Font;
       this.BackColor = SystemColors.Control;
       this.ClientSize = new Size(478, 538);
-      this.Controls.Add((Control) this.ribbonPanel1);
-      this.Controls.Add((Control) this.rPBottom);
-      this.Controls.Add((Control) this.rBTop);
-      this.Controls.Add((Control) this.przesuwanie);
+      this.Controls.Add(this.ribbonPanel1);
+      this.Controls.Add(this.rPBottom);
+      this.Controls.Add(this.rBTop);
+      this.Controls.Add(this.przesuwanie);
       this.DoubleBuffered = true;
       this.FormBorderStyle = FormBorderStyle.None;
       this.MaximizeBox = false;
@@ -314,15 +314,14 @@ namespace About
       // This runs after InitializeComponent because the translations are applied by walking the
       // controls that it creates.
       this.lang.WczytajAutoDlaKontenera(this.Controls, true, "FrmMail");
-      string[] array = this.lang.langfile.ReadeSectionValues("TypyWiadomosci").ToArray();
-      List<ImageComboBoxItem> source = new List<ImageComboBoxItem>();
+      List<ImageComboBoxItem> typy = new List<ImageComboBoxItem>();
       int index = 0;
-      foreach (string str in array)
+      foreach (string typ in this.lang.langfile.ReadeSectionValues("TypyWiadomosci"))
       {
-        source.Add(new ImageComboBoxItem(index, str, new Font("Microsoft Sans Serif", 18f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0), 0));
+        typy.Add(new ImageComboBoxItem(index, typ, new Font("Microsoft Sans Serif", 18f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0), 0));
         ++index;
       }
-      this.imageComboBox1.Items.AddRange(source.ToArray());
+      this.imageComboBox1.Items.AddRange(typy.ToArray());
       // Setting SelectedIndex to 0 on an empty list would throw, so an empty "TypyWiadomosci"
       // section leaves the combo box with nothing selected.
       if (this.imageComboBox1.Items.Count > 0)
@@ -345,8 +344,8 @@ namespace About
       stringBuilder.Append("https://support-mail.example/sendmail_new.php?Temat=" + Uri.EscapeDataString(this.program + " - " + this.imageComboBox1.Text + " : " + this.tbTemat.Text) + "&Nadawca=" + Uri.EscapeDataString(this.tbEmailZwrotny.Text) + "&Tresc=" + Uri.EscapeDataString("Nadawca : " + this.tbDanePersonalne.Text + "\n" + "Telefon : " + this.tbTelefon.Text + "\n" + "Mail   : " + this.tbEmailZwrotny.Text + "\n" + "Program   : " + this.program + "\n" + "Versja : " + this.wersja + "\n" + "Windows : " + this.OS + "\n" + "\n"));
       // Each line of the message text is added with a "\n" after it, so the body always ends with
       // a newline.
-      foreach (string str in this.tbTresc.Lines)
-        stringBuilder.Append(Uri.EscapeDataString(str + "\n"));
+      foreach (string linia in this.tbTresc.Lines)
+        stringBuilder.Append(Uri.EscapeDataString(linia + "\n"));
       return stringBuilder.ToString();
     }
 
@@ -359,20 +358,19 @@ namespace About
     /// success the form closes. On any other reply it stays open with its fields intact, so the
     /// user can send again.
     /// </summary>
-    private void gradientNavigationButton1_Click_1(object sender, EventArgs e)
+    private void gBWyslij_Click(object sender, EventArgs e)
     {
       System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
       WebClient webClient = new WebClient();
       webClient.Encoding = Encoding.UTF8;
-      string address = this.StworzLink();
       // This call blocks the UI thread until the endpoint answers, which is why the wait cursor is
       // set beforehand.
-      string str;
+      string odpowiedz;
       // An unreachable endpoint or an HTTP error counts as a reply without "TAK".
-      try { str = webClient.DownloadString(address); }
-      catch (WebException) { str = ""; }
+      try { odpowiedz = webClient.DownloadString(this.StworzLink()); }
+      catch (WebException) { odpowiedz = ""; }
       System.Windows.Forms.Cursor.Current = Cursors.Default;
-      if (str.Contains("TAK"))
+      if (odpowiedz.Contains("TAK"))
       {
         new FrmInfoDialog(this.Text, this.lang.ReadString(this.Name, "Komunikat_YES", "Tak"), this.lang.ReadString(this.Name, "OK", "OK"), true).ShowDialog();
         this.Close();
@@ -466,7 +464,7 @@ namespace About
       ((Panel) sender).BackgroundImage = null;
     }
 
-    private void panel2_Click(object sender, EventArgs e)
+    private void rBZamknij_Click(object sender, EventArgs e)
     {
       this.Close();
     }
