@@ -388,52 +388,45 @@ namespace About
     private string ZwrocOS()
     {
       OperatingSystem osVersion = Environment.OSVersion;
-      string str = "nieznany";
+      string nazwa = "nieznany";
       switch (osVersion.Platform)
       {
         case PlatformID.Win32Windows:
-          int minor = osVersion.Version.Minor;
-          if (minor != 0)
+          switch (osVersion.Version.Minor)
           {
-            if (minor == 10)
-            {
-              str = !(osVersion.Version.Revision.ToString() == "2222A") ? "Windows 98" : "Windows 98 Second Edition";
+            case 0:
+              nazwa = "Windows 95";
               break;
-            }
-            if (minor == 90)
-            {
-              str = "Windows Me";
+            case 10:
+              nazwa = osVersion.Version.Revision.ToString() == "2222A" ? "Windows 98 Second Edition" : "Windows 98";
               break;
-            }
-            break;
+            case 90:
+              nazwa = "Windows Me";
+              break;
           }
-          str = "Windows 95";
           break;
         case PlatformID.Win32NT:
           switch (osVersion.Version.Major)
           {
             case 3:
-              str = "Windows NT 3.51";
+              nazwa = "Windows NT 3.51";
               break;
             case 4:
-              str = "Windows NT 4.0";
+              nazwa = "Windows NT 4.0";
               break;
             case 5:
               if (osVersion.Version.Minor == 0)
-                str = "Windows 2000";
-              if (osVersion.Version.Minor == 1)
-              {
-                str = "Windows XP";
-                break;
-              }
+                nazwa = "Windows 2000";
+              else if (osVersion.Version.Minor == 1)
+                nazwa = "Windows XP";
               break;
             case 6:
-              str = "Windows Vista";
+              nazwa = "Windows Vista";
               break;
           }
           break;
       }
-      return str;
+      return nazwa;
     }
 
     private void przesuwanie_MouseDown(object sender, MouseEventArgs e)
