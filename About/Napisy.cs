@@ -504,7 +504,7 @@ public class Napisy
 
 
                 XmlAttributeCollection atts = n.Attributes;
-                Object kluczz = null;
+                object klucz = null;
 
                 foreach (XmlAttribute att in atts)
                 {
@@ -516,14 +516,14 @@ public class Napisy
                         }
                         else if (att.Name == sortKey)
                         {
-                            kluczz = att.Value;
+                            klucz = att.Value;
                         }
 
                     }
                 }
-                if (kluczz != null && kluczz.ToString() != notThis)
+                if (klucz != null && klucz.ToString() != notThis)
                 {
-                    tablica.Add(Convert.ToInt16(kluczz), atributList);
+                    tablica.Add(Convert.ToInt16(klucz), atributList);
                 }
             }
 
@@ -552,33 +552,31 @@ public class Napisy
         if (s == null)
             return null;
 
-        int nodeCount = s.ChildNodes.Count;
-
         foreach (XmlNode node in s.ChildNodes)
         {
             XmlAttributeCollection atts = node.Attributes;
-            object kluczz = null;
+            object klucz = null;
             foreach (XmlAttribute att in atts)
             {
                 if (att.Name == sortKey)
                 {
-                    kluczz = att.Value;
+                    klucz = att.Value;
                 }
             }
             try
             {
-                if (kluczz != null)
-                    if (!tablica.Keys.Contains(Int32.TryParse(kluczz.ToString(), out int klucz) ? (object)klucz : kluczz))
+                if (klucz != null)
+                    if (!tablica.Keys.Contains(Int32.TryParse(klucz.ToString(), out int kluczLiczbowy) ? (object)kluczLiczbowy : klucz))
 
                     {
                         int intval = 0;
-                        if (Int32.TryParse(kluczz.ToString(), out intval))
+                        if (Int32.TryParse(klucz.ToString(), out intval))
                         {
-                            tablica.Add(Convert.ToInt32(kluczz), node.Name);
+                            tablica.Add(Convert.ToInt32(klucz), node.Name);
                         }
                         else
                         {
-                            tablica.Add(Convert.ToString(kluczz), node.Name);
+                            tablica.Add(Convert.ToString(klucz), node.Name);
                         }
                     }
             }
@@ -653,7 +651,6 @@ public class Napisy
 
         foreach (XmlNode node in s.ChildNodes)
         {
-            XmlAttributeCollection atts = node.Attributes;
             pola.Add(node.Name);
         }
         return pola;
@@ -679,7 +676,6 @@ public class Napisy
 
         foreach (XmlNode node in s.ChildNodes)
         {
-            XmlAttributeCollection atts = node.Attributes;
             pola.Add(node.Name);
         }
         return pola;
@@ -1092,8 +1088,7 @@ public class Napisy
     {
         // The decimal cast avoids integer division, which would turn any percentage under 100 into
         // 0. The result is truncated, not rounded. Example: 15% of 1366 is 204.9, giving 204.
-        int szer = (int)((decimal)procentowo / 100 * szerokosc_max);
-        return szer;
+        return (int)((decimal)procentowo / 100 * szerokosc_max);
     }
 
     public XmlNode ZwrocNode(string section)
@@ -1306,32 +1301,32 @@ public class Napisy
         string[] path = section.Split('/');
 
 
-        if (path[0].ToString() == null || path[0].ToString() == "")
+        if (path[0] == null || path[0] == "")
             return -2; // niema nic do pracy :)
 
         parrentNode = doc.SelectSingleNode(rootSection);
         try
         {
-            newNode = parrentNode.SelectSingleNode(rootSection + "/" + path[0].ToString());
+            newNode = parrentNode.SelectSingleNode(rootSection + "/" + path[0]);
         }
         catch (Exception e)
         {
-            KlasaLog.ZapiszERROR("CreateXMLSection failed: SelectSingleNode(" + '/' + rootName + '/' + path[0].ToString() + "\n" + e.ToString()); // jeżeli niema pliku (lub doc nie nadany )to generuje wyjatek
+            KlasaLog.ZapiszERROR("CreateXMLSection failed: SelectSingleNode(" + '/' + rootName + '/' + path[0] + "\n" + e.ToString()); // jeżeli niema pliku (lub doc nie nadany )to generuje wyjatek
             return -1;
         }
         if (newNode == null)
         {
-            newNode = parrentNode.AppendChild(doc.CreateElement(path[0].ToString()));
+            newNode = parrentNode.AppendChild(doc.CreateElement(path[0]));
 
         }
 
         if (path.Length > 1)
         {
-            string sss = rootSection + "/" + path[0].ToString();
+            string newNodePath = rootSection + "/" + path[0];
             // The remainder after the first segment and its slash. For "a/b/c" this is "b/c".
             string section_ = section.Substring(path[0].Length + 1);
             // metoda wstawia powtarzajace sie nody !!!!
-            CreateXMLSection(sss, section_);
+            CreateXMLSection(newNodePath, section_);
         }
         return 0;
     }
