@@ -67,13 +67,12 @@ public class TOC {
     /// and 4 of six entries, it returns 4 and keeps entries 4 and 5.
     /// </summary>
     private int WyznaczPodzial() {
-        int podzial = 0;
         for (int i = lista.Count - 1; i >= 0; i--){
             if (lista[i].nazwa_elementu == "POCZATEK") {
-                return podzial = i;
+                return i;
             }
         }
-        return podzial;
+        return 0;
     }
 }
 
